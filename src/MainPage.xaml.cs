@@ -45,9 +45,8 @@ namespace 理想体重
                     tbStatus.Text = "";
                     return;
                 }
-                // Integer math truncates: a height of 170 gives 22*170*170 = 635800, /10000 = 63,
-                // not 63.58. A decimal height passes the checks above but makes ToInt32 throw.
-                dResult = 22 * Convert.ToInt32(txtInput.Text) * Convert.ToInt32(txtInput.Text) / 10000;
+                // The ideal weight is cut to whole kilograms: a height of 170 gives 63.58, shown as 63.
+                dResult = decimal.Truncate(22 * Convert.ToDecimal(txtInput.Text) * Convert.ToDecimal(txtInput.Text) / 10000);
 
                 tbResult.Text = dResult.ToString();
 

@@ -34,14 +34,15 @@ namespace 理想体重
         }
 
         [Theory]
-        [InlineData("63", "正常体重")]
-        [InlineData("55", "体重过轻")]
-        [InlineData("69.3", "体重过重")]
-        [InlineData("45", "体重不足")]
-        [InlineData("90", "肥胖")]
-        public void CalculatesTheIdealWeightAndBand(string weight, string band)
+        [InlineData("170", "63", "63", "正常体重")]
+        [InlineData("170", "55", "63", "体重过轻")]
+        [InlineData("170", "69.3", "63", "体重过重")]
+        [InlineData("170", "45", "63", "体重不足")]
+        [InlineData("170", "90", "63", "肥胖")]
+        [InlineData("175.5", "67", "67", "正常体重")]
+        public void CalculatesTheIdealWeightAndBand(string height, string weight, string result, string band)
         {
-            Assert.Equal(("63", band, ""), Calculate("170", weight));
+            Assert.Equal((result, band, ""), Calculate(height, weight));
         }
 
         [Theory]
