@@ -51,13 +51,13 @@ namespace 理想体重
                 tbResult.Text = dResult.ToString();
 
                 decimal dTempUnit;
-                decimal dDemial;
+                decimal dDoubleUnit;
                 decimal dCurWeigh;
 
-                // This is a 10% margin around the ideal weight, and dDemial is 20%. An ideal of 63
+                // This is a 10% margin around the ideal weight, and dDoubleUnit is 20%. An ideal of 63
                 // gives 6.3 and 12.6.
                 dTempUnit = dResult / 10;
-                dDemial = dResult / 5;
+                dDoubleUnit = dResult / 5;
                 dCurWeigh = Convert.ToDecimal(txtInputWeight.Text);
 
                 // Both bounds are exclusive, so a weight exactly on an edge falls into the next
@@ -66,7 +66,7 @@ namespace 理想体重
                 {
                     tbStatus.Text = "正常体重";
                 }
-                else if (dCurWeigh > (dResult - dDemial) && dCurWeigh < (dResult + dDemial))
+                else if (dCurWeigh > (dResult - dDoubleUnit) && dCurWeigh < (dResult + dDoubleUnit))
                 {
                     if (dCurWeigh < dResult)
                     {
